@@ -51,17 +51,15 @@ namespace ObjImportGUI
                 // 0x80245010 becomes file offset 0x10.
                 offset -= 0x80245000;
                 bw.Seek((int)offset, SeekOrigin.Begin);
-                // ReadString expects a length prefix, so it consumes the first byte as a length
-                // and then that many bytes, before the zero-terminated loop below runs.
-                string m_strname = br.ReadString();
+                // Each credits line is zero-terminated single-byte text.
+                string m_strname = "";
                 // Any nonzero seed works here; it only makes the loop run at least once.
                 byte currentchar = 6;
                 while (currentchar != 0)
                 {
                     currentchar = br.ReadByte();
-                    // Appending a byte to a string appends its decimal number, not a character,
-                    // and the terminating 0 is appended too.
-                    m_strname += currentchar;
+                    // Each byte is one character; the terminating 0 is not part of the text.
+                    if (currentchar != 0) m_strname += (char)currentchar;
                 }
                 // Nodes[0] is the credits root, because the designer nodes are cleared above and
                 // credits are added first.

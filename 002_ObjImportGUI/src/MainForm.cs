@@ -728,7 +728,7 @@ namespace ObjImportGUI
                 // the same value back and reloads the parameter boxes.
                 this.CollisionType.SelectedIndex = CollisionList[this.TextureList.SelectedIndex];
 
-                String SubPath = new FileInfo(MtlFile.Text).DirectoryName + "\\";
+                String SubPath = new FileInfo(MtlFile.Text).DirectoryName + Path.DirectorySeparatorChar;
                 String LongPath = SubPath + TextureList.SelectedItem.ToString();
 
                 if (!File.Exists(LongPath))
