@@ -68,7 +68,7 @@ namespace ObjImportGUI
                 if (afterMap && line.Trim().StartsWith("#collision "))
                 {
                     Collision last = textures[textures.Count - 1];
-                    last.SetType(Array.IndexOf(CTypeList, Convert.ToInt32(fields[1])));
+                    last.SetType(Convert.ToInt32(fields[1]));
                     last.SetCParam1(Convert.ToInt32(fields[2]));
                     last.SetCParam2(Convert.ToInt32(fields[3]));
                 }
@@ -85,7 +85,7 @@ namespace ObjImportGUI
             foreach (Collision texture in textures)
             {
                 this.TextureList.Items.Add(texture.GetTextureName());
-                CollisionList.Add(texture.Type);
+                CollisionList.Add(Array.IndexOf(CTypeList, texture.Type));
                 ColParam1.Add(texture.CParam1);
                 ColParam2.Add(texture.CParam2);
             }
