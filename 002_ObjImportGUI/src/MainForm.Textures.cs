@@ -64,9 +64,9 @@ namespace ObjImportGUI
             bool afterMap = false;
             foreach (string line in File.ReadAllLines(mtlPath))
             {
-                string[] fields = line.Trim().Split(' ');
                 if (afterMap && line.Trim().StartsWith("#collision "))
                 {
+                    string[] fields = line.Trim().Split(' ');
                     Collision last = textures[textures.Count - 1];
                     last.SetType(Convert.ToInt32(fields[1]));
                     last.SetCParam1(Convert.ToInt32(fields[2]));

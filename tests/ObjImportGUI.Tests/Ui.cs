@@ -20,8 +20,7 @@ namespace ObjImportGUI.Tests
 
         public static T Get<T>(object owner, string name)
         {
-            Type type = owner as Type ?? owner.GetType();
-            return (T)type.GetField(name, All).GetValue(owner is Type ? null : owner);
+            return (T)owner.GetType().GetField(name, All).GetValue(owner);
         }
 
         public static void Call(object owner, string name, params object[] args)
