@@ -93,19 +93,26 @@ namespace ObjImportGUI
                 InputSequence.Visible = true;
                 ActiveControl = InputSequence;
 
-                // Appends 70 names read from the image at 0x7F1000. ReadString expects a 7-bit
-                // encoded length before each one.
+                // The designer's names are replaced by 70 names read from the image at 0x7F1000, so
+                // each list index is its sequence number. ReadString expects a 7-bit encoded length
+                // before each one.
+                InputSequence.Items.Clear();
                 FileStream Rom = new FileStream(MainForm.RomFileCopy, FileMode.Open, FileAccess.Read);
                 BinaryReader ObjectReader = new BinaryReader(Rom);
-                ObjectReader.BaseStream.Position = 0x7F1000;
-                for (int i = 0; i < 70; i++)
+                try
                 {
-                    InputSequence.Items.Add(ObjectReader.ReadString());
+                    ObjectReader.BaseStream.Position = 0x7F1000;
+                    for (int i = 0; i < 70; i++)
+                    {
+                        InputSequence.Items.Add(ObjectReader.ReadString());
+                    }
+                    InputSequence.SelectedIndex = 0;
                 }
-                InputSequence.SelectedIndex = 0;
-
-                ObjectReader.Close();
-                Rom.Close();
+                finally
+                {
+                    ObjectReader.Close();
+                    Rom.Close();
+                }
             }
             else if (type == "level")
             {

@@ -32,74 +32,76 @@ namespace ObjImportGUI
             creditsNode.Name = "Credits";
             creditsNode.Text = "Credits Text";
             treeView1.Nodes.Add(creditsNode);
-            // The image is opened read/write even though this constructor only reads; the reader
-            // and the writer share this one stream, so a Seek through the writer also moves where
-            // the reader reads next.
-            FileStream rom = new FileStream(ROMFile, FileMode.Open, FileAccess.ReadWrite);
+            // The image is only read; each Seek on the stream moves where the reader reads next.
+            FileStream rom = new FileStream(ROMFile, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(rom);
-            BinaryWriter bw = new BinaryWriter(rom);
-            // Start of a table of 63 big-endian 32-bit pointers, one per credits line, read 4
-            // bytes apart.
-            int sectionaddr = 0x000E86D0;
-            for (int i = 0; i < 63; i++) //gets the credits text
+            try
             {
-                bw.Seek(sectionaddr, SeekOrigin.Begin);
-                // Values in the image are big-endian, so the bytes are reversed before use; this
-                // assumes a little-endian host, as BitConverter follows host byte order.
-                uint offset = SwapInt32(br.ReadUInt32());
-                // Turns a pointer into a file position by subtracting the base; for example
-                // 0x80245010 becomes file offset 0x10.
-                offset -= 0x80245000;
-                bw.Seek((int)offset, SeekOrigin.Begin);
-                // Each credits line is zero-terminated single-byte text.
-                string m_strname = "";
-                // Any nonzero seed works here; it only makes the loop run at least once.
-                byte currentchar = 6;
-                while (currentchar != 0)
+                // Start of a table of 63 big-endian 32-bit pointers, one per credits line, read 4
+                // bytes apart.
+                int sectionaddr = 0x000E86D0;
+                for (int i = 0; i < 63; i++) //gets the credits text
                 {
-                    currentchar = br.ReadByte();
-                    // Each byte is one character; the terminating 0 is not part of the text.
-                    if (currentchar != 0) m_strname += (char)currentchar;
+                    rom.Seek(sectionaddr, SeekOrigin.Begin);
+                    // Values in the image are big-endian, so the bytes are reversed before use; this
+                    // assumes a little-endian host, as BitConverter follows host byte order.
+                    uint offset = SwapInt32(br.ReadUInt32());
+                    // Turns a pointer into a file position by subtracting the base; for example
+                    // 0x80245010 becomes file offset 0x10.
+                    offset -= 0x80245000;
+                    rom.Seek((int)offset, SeekOrigin.Begin);
+                    // Each credits line is zero-terminated single-byte text.
+                    string m_strname = "";
+                    // Any nonzero seed works here; it only makes the loop run at least once.
+                    byte currentchar = 6;
+                    while (currentchar != 0)
+                    {
+                        currentchar = br.ReadByte();
+                        // Each byte is one character; the terminating 0 is not part of the text.
+                        if (currentchar != 0) m_strname += (char)currentchar;
+                    }
+                    // Nodes[0] is the credits root, because the designer nodes are cleared above and
+                    // credits are added first.
+                    treeView1.Nodes[0].Nodes.Add(m_strname);
+                    sectionaddr += 4;
                 }
-                // Nodes[0] is the credits root, because the designer nodes are cleared above and
-                // credits are added first.
-                treeView1.Nodes[0].Nodes.Add(m_strname);
-                sectionaddr += 4;
-            }
 
-            TreeNode dialogueNode = new TreeNode();
-            dialogueNode.Name = "dialogue";
-            dialogueNode.Text = "Dialogue";
-            treeView1.Nodes.Add(dialogueNode);
-            // Dialogue table of 170 records, 16 bytes each; the text pointer is the 32-bit word 12
-            // bytes into each record.
-            int sectionaddr2 = 0x0081311E;
-            for (int j = 0; j < 170; j++) //gets the dialogue
-            {
-                bw.Seek(sectionaddr2 + 12, SeekOrigin.Begin);
-                uint offset = SwapInt32(br.ReadUInt32());
-                // Subtracting 0x2000000 and then adding 0x803156 maps a pointer to a file
-                // position; for example 0x02000010 becomes 0x803166.
-                offset -= 0x2000000;
-                offset += 0x803156;
-                bw.Seek((int)offset, SeekOrigin.Begin);
-                string currentstring = "";
-                byte currentchar = 6;
-                // Dialogue text ends at byte 0xFF rather than 0; since TranslatorRead maps 0xFF to
-                // an empty string, nothing is added for the terminator.
-                while (currentchar != 255)
+                TreeNode dialogueNode = new TreeNode();
+                dialogueNode.Name = "dialogue";
+                dialogueNode.Text = "Dialogue";
+                treeView1.Nodes.Add(dialogueNode);
+                // Dialogue table of 170 records, 16 bytes each; the text pointer is the 32-bit word 12
+                // bytes into each record.
+                int sectionaddr2 = 0x0081311E;
+                for (int j = 0; j < 170; j++) //gets the dialogue
                 {
-                    currentchar = br.ReadByte();
-                    currentstring += TranslatorRead(currentchar);
+                    rom.Seek(sectionaddr2 + 12, SeekOrigin.Begin);
+                    uint offset = SwapInt32(br.ReadUInt32());
+                    // Subtracting 0x2000000 and then adding 0x803156 maps a pointer to a file
+                    // position; for example 0x02000010 becomes 0x803166.
+                    offset -= 0x2000000;
+                    offset += 0x803156;
+                    rom.Seek((int)offset, SeekOrigin.Begin);
+                    string currentstring = "";
+                    byte currentchar = 6;
+                    // Dialogue text ends at byte 0xFF rather than 0; since TranslatorRead maps 0xFF to
+                    // an empty string, nothing is added for the terminator.
+                    while (currentchar != 255)
+                    {
+                        currentchar = br.ReadByte();
+                        currentstring += TranslatorRead(currentchar);
+                    }
+                    treeView1.Nodes[1].Nodes.Add(currentstring);
+                    sectionaddr2 += 16;
                 }
-                treeView1.Nodes[1].Nodes.Add(currentstring);
-                sectionaddr2 += 16;
             }
-            // Closing the reader also closes the shared stream, so the later closes act on an
-            // already closed stream.
-            br.Close();
-            bw.Close();
-            rom.Close();
+            finally
+            {
+                // Closing the reader also closes the stream, so the later close acts on an already
+                // closed stream.
+                br.Close();
+                rom.Close();
+            }
         }
 
 

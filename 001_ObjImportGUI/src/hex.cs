@@ -208,17 +208,23 @@ namespace ObjImportGUI
                 bwWrite.Close(); fsWrite.Close();
                 return;
             }
-            bwWrite.BaseStream.Position = CurrentOffset;
-            for (int i = 0; i < HexDisplay.Rows.Count; i++)
+            try
             {
-                for (int j = 0; j < HexDisplay.Rows[i].Cells.Count; j++)
+                bwWrite.BaseStream.Position = CurrentOffset;
+                for (int i = 0; i < HexDisplay.Rows.Count; i++)
                 {
-                    // Each cell is parsed as hex back into one byte, 256 bytes in grid order
-                    // starting at CurrentOffset.
-                    bwWrite.Write(Convert.ToByte(HexDisplay.Rows[i].Cells[j].Value.ToString(), 16));
+                    for (int j = 0; j < HexDisplay.Rows[i].Cells.Count; j++)
+                    {
+                        // Each cell is parsed as hex back into one byte, 256 bytes in grid order
+                        // starting at CurrentOffset.
+                        bwWrite.Write(Convert.ToByte(HexDisplay.Rows[i].Cells[j].Value.ToString(), 16));
+                    }
                 }
             }
-              bwWrite.Close(); fsWrite.Close();
+            finally
+            {
+                bwWrite.Close(); fsWrite.Close();
+            }
               // Reloads the window so the grid and highlights show what was written.
               RefreshHex();
         }

@@ -48,9 +48,9 @@ namespace ObjImportGUI.Tests
             InputForm sequence = new InputForm("sequence", "Sequence", null, null);
             ComboBox list = Ui.Get<ComboBox>(sequence, "InputSequence");
             string[] read = Enumerable.Range(0, 70).Select(i => "Song " + i).ToArray();
-            Assert.Equal(read, list.Items.Cast<string>().Skip(list.Items.Count - 70));
+            Assert.Equal(read, list.Items.Cast<string>());
             list.SelectedIndex = list.Items.IndexOf("Song 1");
-            Assert.Equal(list.Items.Count - 69, Done(sequence, f => f.ReturnInputSequence));
+            Assert.Equal(1, Done(sequence, f => f.ReturnInputSequence));
 
             InputForm level = new InputForm("level", "Level", null, null);
             Ui.Get<ComboBox>(level, "InputLevel").SelectedIndex = 5;

@@ -107,6 +107,42 @@ namespace ObjImportGUI.Tests
             }
         }
 
+        [Fact]
+        public void A_star_keeps_its_coordinates_when_the_next_star_is_set()
+        {
+            string rom = Ui.Image(0x1300000);
+            using (MainForm form = WithRom(rom))
+            {
+                Check(form, "StarPosition");
+                Ui.Get<NumericUpDown>(form, "StarX").Value = 1;
+                Ui.Get<NumericUpDown>(form, "StarY").Value = 2;
+                Ui.Get<NumericUpDown>(form, "StarZ").Value = 3;
+                Ui.Get<ComboBox>(form, "StarList").SelectedIndex = 16;
+                Apply(form, "Settings saved to ROM.");
+                Ui.Get<ComboBox>(form, "StarList").SelectedIndex = 17;
+                Apply(form, "Settings saved to ROM.");
+                Assert.Equal("3F8000004000000040400000" + "3F8000004000000040400000", Ui.Hex(rom, 0x1204FD0, 24));
+            }
+        }
+
+        [Fact]
+        public void A_trajectory_line_that_fails_leaves_the_rom_free_for_the_next_apply()
+        {
+            string rom = Ui.Image(0x1300000);
+            string path = Path.Combine(Path.GetDirectoryName(rom), "path.txt");
+            using (MainForm form = WithRom(rom))
+            {
+                Check(form, "SetTrajectory");
+                Ui.Get<ComboBox>(form, "TrajectoryList").SelectedIndex = 0;
+                Ui.Get<Label>(form, "TrajectoryFile").Text = path;
+                File.WriteAllText(path, "1,2,3\n4,5\n");
+                Assert.Throws<IndexOutOfRangeException>(() => Ui.Click(form, "ApplyMiscSettings_Click"));
+                File.WriteAllText(path, "1,2,3\n");
+                Apply(form, "Settings saved to ROM.");
+                Assert.Equal("0000000100020003FFFFFFFFFFFFFFFF", Ui.Hex(rom, 0x1205000, 16));
+            }
+        }
+
         [Theory]
         [InlineData("PPF10", 56, 4, false)]
         [InlineData("PPF20", 1084, 4, false)]
