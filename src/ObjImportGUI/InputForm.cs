@@ -29,14 +29,14 @@ namespace ObjImportGUI
         private System.Windows.Forms.ComboBox InputLevel;
 
         /// <summary>
-        /// arg1 picks the input kind, arg2 becomes the title, arg3 is "hex", "signed" or a hex text
-        /// length, and arg4 is the starting text.
+        /// kind picks the input kind, title becomes the title, format is "hex", "signed" or a hex
+        /// text length, and initialText is the starting text.
         /// </summary>
-        public InputForm(string arg1, string arg2, string arg3, string arg4)
+        public InputForm(string kind, string title, string format, string initialText)
         {
             InitializeComponent();
-            type = arg1;
-            Text = arg2;
+            type = kind;
+            Text = title;
             // All four inputs sit at the same spot, so all are hidden and only the one for this
             // type is shown.
             InputInteger.Visible = false;
@@ -59,11 +59,11 @@ namespace ObjImportGUI
             {
                 InputInteger.Visible = true;
                 ActiveControl = InputInteger;
-                if (arg3 == "hex")
+                if (format == "hex")
                 {
                     InputInteger.Hexadecimal = true;
                 }
-                else if (arg3 == "signed")
+                else if (format == "signed")
                 {
                     // Halves the unsigned range into two's complement bounds: for 8 bits, 255 / 2
                     // - .5 = 127, and the minimum becomes -128.
@@ -81,12 +81,12 @@ namespace ObjImportGUI
             {
                 InputString.Visible = true;
                 ActiveControl = InputString;
-                if (arg3 != null)
+                if (format != null)
                 {
                     // The length is given in hex, so "20" allows 32 characters.
-                    InputString.MaxLength = Convert.ToInt32(arg3, 16);
+                    InputString.MaxLength = Convert.ToInt32(format, 16);
                 }
-                InputString.Text = arg4;
+                InputString.Text = initialText;
             }
             else if (type == "sequence")
             {
@@ -123,7 +123,7 @@ namespace ObjImportGUI
             else { Close(); }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void Submit_Click(object sender, EventArgs e)
         {
             // Transform the signed integer input
             // Won't ever be float or string - min/max validation rules w/ typecasting already handled
@@ -188,7 +188,7 @@ namespace ObjImportGUI
             this.Submit.TabIndex = 2;
             this.Submit.Text = "Done";
             this.Submit.UseVisualStyleBackColor = true;
-            this.Submit.Click += new System.EventHandler(this.button1_Click);
+            this.Submit.Click += new System.EventHandler(this.Submit_Click);
             // 
             // InputInteger
             // 

@@ -27,7 +27,6 @@ namespace ObjImportGUI
             }
             else
             {
-                FileInfo fi = new FileInfo(RomFileCopy);
                 // The file is opened for read/write in place, so every write below changes the
                 // copy on disk at once. Nothing is buffered for a later save.
                 FileStream FS = new FileStream(RomFileCopy, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
@@ -51,8 +50,7 @@ namespace ObjImportGUI
                         {
                             // The cast takes the low 8 bits, so for example 0x1E8 would be written as
                             // 0xE8.
-                            byte b = (byte)u;
-                            BW.Write(b);
+                            BW.Write((byte)u);
                         }
 
                         // Indexes 0 and 1 store the position as three big-endian 16-bit values.
@@ -470,18 +468,18 @@ namespace ObjImportGUI
                                     // Each line must hold at least three comma-separated integers. A blank
                                     // or short line throws and ends the whole handler, after the finally
                                     // blocks close the trajectory file and the ROM.
-                                    string[] Array = s.Split(',');
+                                    string[] Coordinates = s.Split(',');
 
-                                    short x = Convert.ToInt16(Array[0]);
-                                    short y = Convert.ToInt16(Array[1]);
-                                    short z = Convert.ToInt16(Array[2]);
+                                    short x = Convert.ToInt16(Coordinates[0]);
+                                    short y = Convert.ToInt16(Coordinates[1]);
+                                    short z = Convert.ToInt16(Coordinates[2]);
 
                                     // Each point is 8 bytes: the index, then x, y and z, all as big-endian
                                     // shorts.
                                     BW.Write(SwapInt16(i));
-                                    BW.Write(SwapInt16(Convert.ToInt16(x)));
-                                    BW.Write(SwapInt16(Convert.ToInt16(y)));
-                                    BW.Write(SwapInt16(Convert.ToInt16(z)));
+                                    BW.Write(SwapInt16(x));
+                                    BW.Write(SwapInt16(y));
+                                    BW.Write(SwapInt16(z));
 
                                     i += 1;
                                     s = SR.ReadLine();
@@ -574,24 +572,21 @@ namespace ObjImportGUI
                                 {
                                     // For the second entry on each line
                                     // Write the short value for item behMask
-                                    UInt16 s = SwapUInt16(Convert.ToUInt16(bParse));
-                                    BW.Write(s);
+                                    BW.Write(SwapUInt16(Convert.ToUInt16(bParse)));
                                 }
 
                                 if (j == 2)
                                 {
                                     // For the third entry on each line
                                     // Write the byte value for item model
-                                    Byte h = Convert.ToByte(bParse);
-                                    BW.Write(h);
+                                    BW.Write(Convert.ToByte(bParse));
                                 }
 
                                 if (j == 3)
                                 {
                                     // For the fourth entry on each line
                                     // Write the uint value for item behavior script pointer
-                                    UInt32 i = SwapUInt32(Convert.ToUInt32(bParse));
-                                    BW.Write(i);
+                                    BW.Write(SwapUInt32(Convert.ToUInt32(bParse)));
                                 }
                                 // Fields are counted across the whole file, not per line, so a missing
                                 // or extra field shifts every entry that follows.
@@ -736,9 +731,6 @@ namespace ObjImportGUI
             }
             else
             {
-                // TempIndex is not used afterwards.
-                int TempIndex = CollisionList[this.TextureList.SelectedIndex];
-
                 // Setting SelectedIndex can fire CollisionType_SelectedIndexChanged, which writes
                 // the same value back and reloads the parameter boxes.
                 this.CollisionType.SelectedIndex = CollisionList[this.TextureList.SelectedIndex];

@@ -53,7 +53,7 @@ namespace ObjImportGUI
         {
             // Offset is kept relative to 0x7F0000 in 16 bits, so a destination 64 KiB or more past
             // that base is cut short.
-            NewStartOffset = (ushort)(fs.Position - (uint)0x7F0000);
+            NewStartOffset = (ushort)(fs.Position - 0x7F0000);
             bw.Write(NInstCount);
             foreach (byte x in NInsts)
                 bw.Write(x);

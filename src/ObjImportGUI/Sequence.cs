@@ -13,19 +13,19 @@ namespace ObjImportGUI
         public uint SequenceID;
         public string SequenceName;
         public uint StartOffset;
-        public uint Lenght;
+        public uint Length;
         public byte[] BinaryData;
 
         public uint NewStartOffset;
-        public Sequence(uint startoffset, uint lenght)
+        public Sequence(uint startoffset, uint length)
         {
             StartOffset = startoffset;
-            Lenght = lenght;
+            Length = length;
         }
-        public Sequence(uint startoffset, uint lenght, uint count)
+        public Sequence(uint startoffset, uint length, uint count)
         {
             StartOffset = startoffset;
-            Lenght = lenght;
+            Length = length;
             SequenceID = count;
         }
 
@@ -41,14 +41,14 @@ namespace ObjImportGUI
             // share one stream.
             bw.Seek(TableStart + (int)StartOffset, SeekOrigin.Begin);
             List<byte> bytes = new List<byte>();
-            while (c != Lenght) { bytes.Add(br.ReadByte()); c++; }
+            while (c != Length) { bytes.Add(br.ReadByte()); c++; }
             BinaryData = bytes.ToArray();
         }
         public void WriteData(FileStream fs, BinaryReader br, BinaryWriter bw)
         {
             // The new offset is recorded relative to 0x3E00000 before writing, so the stream must
             // already be at the destination; a position below that base wraps around as unsigned.
-            NewStartOffset = (uint)fs.Position - (uint)0x3E00000;
+            NewStartOffset = (uint)fs.Position - 0x3E00000;
             foreach (byte x in BinaryData)
                 bw.Write(x);
             // Pads with 0xFF to a 16-byte boundary, so the next sequence written starts aligned;

@@ -51,18 +51,18 @@ namespace ObjImportGUI
                     offset -= 0x80245000;
                     rom.Seek((int)offset, SeekOrigin.Begin);
                     // Each credits line is zero-terminated single-byte text.
-                    string m_strname = "";
+                    string creditsLine = "";
                     // Any nonzero seed works here; it only makes the loop run at least once.
                     byte currentchar = 6;
                     while (currentchar != 0)
                     {
                         currentchar = br.ReadByte();
                         // Each byte is one character; the terminating 0 is not part of the text.
-                        if (currentchar != 0) m_strname += (char)currentchar;
+                        if (currentchar != 0) creditsLine += (char)currentchar;
                     }
                     // Nodes[0] is the credits root, because the designer nodes are cleared above and
                     // credits are added first.
-                    treeView1.Nodes[0].Nodes.Add(m_strname);
+                    treeView1.Nodes[0].Nodes.Add(creditsLine);
                     sectionaddr += 4;
                 }
 
@@ -657,7 +657,7 @@ namespace ObjImportGUI
         {
             // Copies the raw node text into the box; edits there are not written back to the tree
             // or to the image.
-            TextDisplay.Text = treeView1.SelectedNode.Text.ToString();
+            TextDisplay.Text = treeView1.SelectedNode.Text;
         }
 
         private void convert_Click(object sender, EventArgs e)

@@ -43,7 +43,7 @@ namespace ObjImportGUI
             this.C5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.C80 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.C8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CA = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CB = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -118,7 +118,7 @@ namespace ObjImportGUI
             this.C5,
             this.C6,
             this.C7,
-            this.C80,
+            this.C8,
             this.C9,
             this.CA,
             this.CB,
@@ -213,13 +213,13 @@ namespace ObjImportGUI
             this.C7.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.C7.Width = 24;
             // 
-            // C80
+            // C8
             // 
-            this.C80.HeaderText = "08";
-            this.C80.MaxInputLength = 2;
-            this.C80.Name = "C80";
-            this.C80.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.C80.Width = 24;
+            this.C8.HeaderText = "08";
+            this.C8.MaxInputLength = 2;
+            this.C8.Name = "C8";
+            this.C8.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.C8.Width = 24;
             // 
             // C9
             // 
@@ -353,7 +353,7 @@ namespace ObjImportGUI
         private System.Windows.Forms.DataGridViewTextBoxColumn C5;
         private System.Windows.Forms.DataGridViewTextBoxColumn C6;
         private System.Windows.Forms.DataGridViewTextBoxColumn C7;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C80;
+        private System.Windows.Forms.DataGridViewTextBoxColumn C8;
         private System.Windows.Forms.DataGridViewTextBoxColumn C9;
         private System.Windows.Forms.DataGridViewTextBoxColumn CA;
         private System.Windows.Forms.DataGridViewTextBoxColumn CB;

@@ -88,12 +88,12 @@ namespace ObjImportGUI
         /// </summary>
         public void FindSequence32(uint sequence, uint wildcard, int length, Color color)
         {
-            int recode = 0;
+            int matchedBytes = 0;
             for (int row = 0; row < HexDisplay.Rows.Count; row++)
             {
                 for (int column = 0; column < HexDisplay.Rows[row].Cells.Count; column++)
                 {
-                    if (recode == 0)
+                    if (matchedBytes == 0)
                     {
                         // Matches only start on 4-byte boundaries, so a fresh search skips to the
                         // next multiple-of-4 column.
@@ -111,14 +111,14 @@ namespace ObjImportGUI
                     uint result = Convert.ToByte(HexDisplay.Rows[row].Cells[column].Value.ToString(), 16);
 
                     // A zero byte in the wildcard mask makes that position match any byte. Bytes
-                    // are compared most-significant first, so recode 0 checks bits 31..24 of
+                    // are compared most-significant first, so matchedBytes 0 checks bits 31..24 of
                     // sequence. Example: sequence 0x00FF0000 with mask 0xFF00FFFF matches 00 xx 00
                     // 00.
-                    if (((wildcard >> ((3-recode) * 8)) & 0xFF) == 0 )
-                        recode += 1;
-                    else if (((sequence >> ((3-recode) * 8)) & 0xFF) == result) recode += 1;
-                    else recode = 0;
-                    if (recode == 4)
+                    if (((wildcard >> ((3-matchedBytes) * 8)) & 0xFF) == 0 )
+                        matchedBytes += 1;
+                    else if (((sequence >> ((3-matchedBytes) * 8)) & 0xFF) == result) matchedBytes += 1;
+                    else matchedBytes = 0;
+                    if (matchedBytes == 4)
                     {
                         // Steps back to the first byte of the 4-byte match. Highlighting then runs
                         // for length bytes from there, so a 20-byte command colours the match plus
@@ -136,7 +136,7 @@ namespace ObjImportGUI
                             else
                                 HexDisplay.Rows[row].Cells[column + seqLength].Style.BackColor = color;
                         }
-                        recode = 0;
+                        matchedBytes = 0;
                     }
                 }
             }

@@ -10,7 +10,7 @@ namespace ObjImportGUI.Tests
     {
         static T Done<T>(InputForm form, Func<InputForm, T> result)
         {
-            Ui.Click(form, "button1_Click");
+            Ui.Click(form, "Submit_Click");
             return result(form);
         }
 
